@@ -1492,7 +1492,7 @@ namespace InPowerSupportFilesMigration
             string strFilepath = null;
             string strFileConfigPath = null;
 
-            strFilepath = strFilepath + strNodeSupportPath + "\\SupportFilesMigration\\Ionic.Zip.dll";
+            strFilepath = strFilepath + strNodeSupportPath + "\\SupportFilesMigration\\DotNetZip.dll";
             strFileConfigPath = strFileConfigPath + strNodeSupportPath + "\\SupportFilesMigration\\EToolsSupportFilesMigration.exe.config";
             
             if (!Findfile_At_UtilityLocation(strFilepath))

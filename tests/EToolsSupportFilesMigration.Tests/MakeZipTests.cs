@@ -1,0 +1,96 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Ionic.Zip;
+using Xunit;
+
+namespace EToolsSupportFilesMigration.Tests
+{
+    public class MakeZipTests
+    {
+        static readonly string BackupFolder = Path.Combine(Harness.InstallPath, "EToolsBackup");
+        static readonly string ZipPath = Path.Combine(BackupFolder, "EToolsBackup.zip");
+
+        [Fact]
+        public void StartListsInstalledToolsAndMakesBackupFolder()
+        {
+            using (var form = Harness.Start())
+            {
+                Assert.Contains("Installed tools : Manufacturing Tool**InPower Pro**Engineering Tool", form.Find<TextBox>("textBox_Status").Text);
+                Assert.Equal(Harness.InstallPath, form.Find<TextBox>("textBox_Browse").Text);
+                Assert.True(Directory.Exists(BackupFolder));
+            }
+        }
+
+        [Fact]
+        public void OperationModeSwitchesButtonsAndClearsPath()
+        {
+            using (var form = Harness.Start())
+            {
+                form.Find<RadioButton>("Radio_UNZIP").Checked = true;
+                Assert.False(form.Find<Button>("BTN_ZIP").Enabled);
+                Assert.True(form.Find<Button>("btn_UNZIP").Enabled);
+                Assert.Equal("Locate ZIP File Path", form.Find<Button>("btn_BROWSE_DEST_PATH").Text);
+                Assert.Equal("Note: Application will search 'EToolsBackup.zip' file on above selected path.", form.Find<Label>("label2").Text);
+                Assert.Equal("", form.Find<TextBox>("textBox_Browse").Text);
+
+                form.Find<RadioButton>("Radio_ZIP").Checked = true;
+                Assert.True(form.Find<Button>("BTN_ZIP").Enabled);
+                Assert.False(form.Find<Button>("btn_UNZIP").Enabled);
+                Assert.Equal("Destination Folder", form.Find<Button>("btn_BROWSE_DEST_PATH").Text);
+            }
+        }
+
+        [Fact]
+        public void ZipSupportFilesSavesEachFolderAndRemovesTheCopies()
+        {
+            using (var form = Harness.Start())
+            {
+                var messages = Harness.Answering(DialogResult.OK, form.Find<Button>("BTN_ZIP").PerformClick);
+
+                Assert.StartsWith("\"EToolsBackup.zip\" file is saved on", messages.Single());
+                using (var zip = ZipFile.Read(ZipPath))
+                {
+                    var entries = zip.EntryFileNames.ToList();
+                    foreach (var entry in new[] { "BSETTINGS.xml", "Captured Files/c1.cap", "Captured Files/Unit7/c2.cap", "InpMonitor Files/m1.mon",
+                        "EngStripChart Files/s1.stc", "InpReports File/r1.rpt", "MFGGateway File/g1.gw", "MFGSerial File/sn1.ser" })
+                    {
+                        Assert.Contains(entry, entries);
+                    }
+                }
+                Assert.Equal(new[] { ZipPath }, Directory.GetFileSystemEntries(BackupFolder));
+            }
+        }
+
+        [Fact]
+        public void ZipSupportFilesAnsweredNoKeepsTheExistingZip()
+        {
+            using (var form = Harness.Start())
+            {
+                File.WriteAllText(ZipPath, "earlier backup");
+
+                var messages = Harness.Answering(DialogResult.No, form.Find<Button>("BTN_ZIP").PerformClick);
+
+                Assert.Contains("already exists", messages.Single());
+                Assert.Equal("earlier backup", File.ReadAllText(ZipPath));
+                Assert.Equal(new[] { ZipPath }, Directory.GetFileSystemEntries(BackupFolder));
+            }
+        }
+
+        [Fact]
+        public void ClearLogsClearsTheStatusOnYesOnly()
+        {
+            using (var form = Harness.Start())
+            {
+                var status = form.Find<TextBox>("textBox_Status");
+                var clearLogs = form.Find<Button>("button1");
+
+                Harness.Answering(DialogResult.No, clearLogs.PerformClick);
+                Assert.Contains("Installed tools", status.Text);
+
+                Harness.Answering(DialogResult.Yes, clearLogs.PerformClick);
+                Assert.Equal("", status.Text);
+            }
+        }
+    }
+}
