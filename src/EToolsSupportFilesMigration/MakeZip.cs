@@ -678,7 +678,7 @@ namespace InPowerSupportFilesMigration
 
                 foreach (string subfile in Directory.GetFiles(strBackupFilePath, "BSETTINGS.xml"))
                 {
-                    var strFileName = subfile.Remove(0, subfile.LastIndexOf('\\') + 1);
+                    var strFileName = Path.GetFileName(subfile);
                     if (strFileName == "BSETTINGS.xml")
                     {
                         var strExistingFileName = Path.GetFileNameWithoutExtension(strBSettingXmlPath);
@@ -820,7 +820,7 @@ namespace InPowerSupportFilesMigration
             foreach (string subdir in Directory.GetDirectories(strBackupFilePath))
             {
                 string strInstalledPath = null;
-                string strFolderName = subdir.Remove(0, subdir.LastIndexOf('\\') + 1);
+                string strFolderName = Path.GetFileName(subdir);
                 strInstalledPath = GetInstalltionPath("Installation Path");
 
                 if (strInstalledPath != null)

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using Ionic.Zip;
 using Xunit;
 
@@ -10,6 +11,7 @@ namespace EToolsSupportFilesMigration.Tests
     {
         static readonly string BackupFolder = Path.Combine(Harness.InstallPath, "EToolsBackup");
         static readonly string ZipPath = Path.Combine(BackupFolder, "EToolsBackup.zip");
+        const string ServerNode = "ETool/HKEY_LOCAL_MACHINE/Software/Torlalor/BServer";
 
         [Fact]
         public void StartListsInstalledToolsAndMakesBackupFolder()
@@ -74,6 +76,54 @@ namespace EToolsSupportFilesMigration.Tests
                 Assert.Contains("already exists", messages.Single());
                 Assert.Equal("earlier backup", File.ReadAllText(ZipPath));
                 Assert.Equal(new[] { ZipPath }, Directory.GetFileSystemEntries(BackupFolder));
+            }
+        }
+
+        [Fact]
+        public void ExtractSupportFilesRestoresFilesAndMergesBSettings()
+        {
+            using (var form = Harness.Start())
+            {
+                Harness.Answering(DialogResult.OK, form.Find<Button>("BTN_ZIP").PerformClick);
+                var monitorFile = Path.Combine(Harness.InstallPath, "InPower", "Monitor", "m1.mon");
+                File.Delete(monitorFile);
+                var machine = new XmlDocument();
+                machine.Load(Harness.BSettingsPath);
+                machine.SelectSingleNode(ServerNode + "/Paths/@MFG_RIL_Remote_Path").Value = "//this/ril";
+                machine.SelectSingleNode(ServerNode + "/@SystemOfMeasurement").Value = "Imperial";
+                machine.SelectSingleNode(ServerNode + "/Sites/Simulator/@Path").Value = "/this/simulator";
+                machine.Save(Harness.BSettingsPath);
+
+                form.Find<RadioButton>("Radio_UNZIP").Checked = true;
+                form.Find<TextBox>("textBox_Browse").Text = BackupFolder;
+                var messages = Harness.Answering(DialogResult.OK, form.Find<Button>("btn_UNZIP").PerformClick);
+
+                Assert.Equal("Support files copied to respective folders. Extraction Successful.", messages.Single());
+                Assert.Equal("InPower monitor\n", File.ReadAllText(monitorFile));
+                var merged = new XmlDocument();
+                merged.Load(Harness.BSettingsPath);
+                Assert.Equal("//mfg/ril", merged.SelectSingleNode(ServerNode + "/Paths/@MFG_RIL_Remote_Path").Value);
+                Assert.Equal("Imperial", merged.SelectSingleNode(ServerNode + "/@SystemOfMeasurement").Value);
+                Assert.Equal("/this/simulator", merged.SelectSingleNode(ServerNode + "/Sites/Simulator/@Path").Value);
+                var common = Path.GetDirectoryName(Harness.BSettingsPath);
+                Assert.True(File.Exists(Path.Combine(common, "BSETTINGS_Original.xml")));
+                Assert.True(File.Exists(Path.Combine(common, "BSETTINGS_OriginalBackup.xml")));
+            }
+        }
+
+        [Fact]
+        public void ExtractSupportFilesWithoutPathAsksToBrowse()
+        {
+            using (var form = Harness.Start())
+            {
+                form.Find<RadioButton>("Radio_UNZIP").Checked = true;
+                var settings = File.ReadAllText(Harness.BSettingsPath);
+
+                var messages = Harness.Answering(DialogResult.OK, form.Find<Button>("btn_UNZIP").PerformClick);
+
+                Assert.Equal("Please Browse folder for EToolsBackup.zip file", messages.Single());
+                Assert.Equal(settings, File.ReadAllText(Harness.BSettingsPath));
+                Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Harness.BSettingsPath), "BSETTINGS_Original.xml")));
             }
         }
 
