@@ -128,6 +128,14 @@ namespace EToolsSupportFilesMigration.Tests
         }
 
         [Fact]
+        public void HelpDocumentStandsWhereViewHelpOpensIt()
+        {
+            var help = Path.Combine(Path.GetDirectoryName(new System.Uri(typeof(InPowerSupportFilesMigration.MakeZip).Assembly.CodeBase).LocalPath), "ETools Support Files Migration Help Document.pdf");
+
+            Assert.StartsWith("%PDF", File.ReadAllText(help));
+        }
+
+        [Fact]
         public void ClearLogsClearsTheStatusOnYesOnly()
         {
             using (var form = Harness.Start())
