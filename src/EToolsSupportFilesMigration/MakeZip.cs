@@ -1071,6 +1071,7 @@ namespace InPowerSupportFilesMigration
             {
                 node.Attributes["Path"].Value = strReplaceVal;
                 textReader.Close();
+                strXMLDocument.Save(strBSettingXmlPath);
                 return true;
             }
             textReader.Close();

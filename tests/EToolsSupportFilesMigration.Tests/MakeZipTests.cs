@@ -136,6 +136,22 @@ namespace EToolsSupportFilesMigration.Tests
         }
 
         [Fact]
+        public void ReplaceNodeValueSavesThePathOfAMatchingNodeOnly()
+        {
+            using (var form = Harness.Start())
+            {
+                Assert.True(form.ReplaceNodeValue(Harness.BSettingsPath, "/new/simulator", ServerNode + "/Sites/Simulator"));
+                var settings = new XmlDocument();
+                settings.Load(Harness.BSettingsPath);
+                Assert.Equal("/new/simulator", settings.SelectSingleNode(ServerNode + "/Sites/Simulator/@Path").Value);
+
+                var saved = File.ReadAllText(Harness.BSettingsPath);
+                Assert.False(form.ReplaceNodeValue(Harness.BSettingsPath, "/other", ServerNode + "/Sites/Missing"));
+                Assert.Equal(saved, File.ReadAllText(Harness.BSettingsPath));
+            }
+        }
+
+        [Fact]
         public void ClearLogsClearsTheStatusOnYesOnly()
         {
             using (var form = Harness.Start())
