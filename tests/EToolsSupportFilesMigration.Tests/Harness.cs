@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using InPowerSupportFilesMigration;
 using Xunit;
@@ -56,19 +57,30 @@ namespace EToolsSupportFilesMigration.Tests
         }
 
         /// <summary>
-        /// Runs action, closing each message box that it shows with answer; returns their texts.
+        /// Runs action, closing each message box that it shows with answer, and each folder dialog with
+        /// folder chosen; returns the message boxes' texts.
         /// </summary>
-        public static List<string> Answering(DialogResult answer, Action action)
+        public static List<string> Answering(DialogResult answer, Action action, string folder = null)
         {
             var texts = new List<string>();
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (var box in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
-                        box.DialogResult = answer;
+                        var dialog = box.GetType().GetField("owner", field)?.GetValue(box) as FolderBrowserDialog;
+                        if (dialog != null)
+                        {
+                            dialog.SelectedPath = folder;
+                            box.DialogResult = DialogResult.OK;
+                        }
+                        else if (box.GetType().Name == "MessageBoxForm")
+                        {
+                            texts.Add((string)box.GetType().GetField("msgbox_text", field).GetValue(box));
+                            box.DialogResult = answer;
+                        }
                     }
                 };
                 timer.Start();

@@ -25,6 +25,18 @@ namespace EToolsSupportFilesMigration.Tests
         }
 
         [Fact]
+        public void StatusLinesAreLoggedBesideTheProgram()
+        {
+            using (var form = Harness.Start())
+            {
+                var log = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ZIPLog-" + System.DateTime.Today.ToString("MM-dd-yyyy") + ".txt");
+                var statusLine = form.Find<TextBox>("textBox_Status").Lines[0];
+
+                Assert.Contains(statusLine, File.ReadAllLines(log));
+            }
+        }
+
+        [Fact]
         public void OperationModeSwitchesButtonsAndClearsPath()
         {
             using (var form = Harness.Start())
@@ -40,6 +52,35 @@ namespace EToolsSupportFilesMigration.Tests
                 Assert.True(form.Find<Button>("BTN_ZIP").Enabled);
                 Assert.False(form.Find<Button>("btn_UNZIP").Enabled);
                 Assert.Equal("Destination Folder", form.Find<Button>("btn_BROWSE_DEST_PATH").Text);
+            }
+        }
+
+        [Fact]
+        public void BrowseForBackupMakesEToolsBackupInTheChosenFolder()
+        {
+            using (var form = Harness.Start())
+            {
+                var destination = Directory.CreateDirectory(Path.Combine(Harness.InstallPath, "Transfer")).FullName;
+
+                Harness.Answering(DialogResult.OK, form.Find<Button>("btn_BROWSE_DEST_PATH").PerformClick, destination);
+
+                Assert.True(Directory.Exists(Path.Combine(destination, "EToolsBackup")));
+                Assert.Equal(destination + "\\EToolsBackup", form.Find<TextBox>("textBox_Browse").Text);
+                Assert.Contains("Selected destination folder for ZIP file is " + destination + "\\EToolsBackup", form.Find<TextBox>("textBox_Status").Text);
+            }
+        }
+
+        [Fact]
+        public void BrowseForExtractRefusesAFolderWithoutTheZip()
+        {
+            using (var form = Harness.Start())
+            {
+                form.Find<RadioButton>("Radio_UNZIP").Checked = true;
+
+                var messages = Harness.Answering(DialogResult.OK, form.Find<Button>("btn_BROWSE_DEST_PATH").PerformClick, Harness.InstallPath);
+
+                Assert.StartsWith("\"EToolsBackup.zip\" file does not exist on the selected path : " + Harness.InstallPath, messages.Single());
+                Assert.Equal("", form.Find<TextBox>("textBox_Browse").Text);
             }
         }
 
@@ -80,6 +121,21 @@ namespace EToolsSupportFilesMigration.Tests
         }
 
         [Fact]
+        public void ZipSupportFilesWithoutPathAsksToBrowse()
+        {
+            using (var form = Harness.Start())
+            {
+                form.Find<RadioButton>("Radio_UNZIP").Checked = true;
+                form.Find<RadioButton>("Radio_ZIP").Checked = true;
+
+                var messages = Harness.Answering(DialogResult.OK, form.Find<Button>("BTN_ZIP").PerformClick);
+
+                Assert.Equal("Please Browse location for EToolsBackup.zip folder", messages.Single());
+                Assert.False(File.Exists(ZipPath));
+            }
+        }
+
+        [Fact]
         public void ExtractSupportFilesRestoresFilesAndMergesBSettings()
         {
             using (var form = Harness.Start())
@@ -95,7 +151,7 @@ namespace EToolsSupportFilesMigration.Tests
                 machine.Save(Harness.BSettingsPath);
 
                 form.Find<RadioButton>("Radio_UNZIP").Checked = true;
-                form.Find<TextBox>("textBox_Browse").Text = BackupFolder;
+                Assert.Empty(Harness.Answering(DialogResult.OK, form.Find<Button>("btn_BROWSE_DEST_PATH").PerformClick, BackupFolder));
                 var messages = Harness.Answering(DialogResult.OK, form.Find<Button>("btn_UNZIP").PerformClick);
 
                 Assert.Equal("Support files copied to respective folders. Extraction Successful.", messages.Single());
