@@ -1281,10 +1281,10 @@ namespace InPowerSupportFilesMigration
         /// <returns></returns>
         private string ReadXMLNode(string strBSettingXmlPath, string strNodeName)
         {
-            XmlTextReader textReader = new XmlTextReader(strBSettingXmlPath);
-            textReader.XmlResolver = null;
             try
             {
+                XmlTextReader textReader = new XmlTextReader(strBSettingXmlPath);
+                textReader.XmlResolver = null;
                 while (textReader.Read())
                 {
                     switch (textReader.NodeType)

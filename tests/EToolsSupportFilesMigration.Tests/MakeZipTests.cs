@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Ionic.Zip;
+using Microsoft.Win32;
 using Xunit;
 
 namespace EToolsSupportFilesMigration.Tests
@@ -21,6 +22,24 @@ namespace EToolsSupportFilesMigration.Tests
                 Assert.Contains("Installed tools : Manufacturing Tool**InPower Pro**Engineering Tool", form.Find<TextBox>("textBox_Status").Text);
                 Assert.Equal(Harness.InstallPath, form.Find<TextBox>("textBox_Browse").Text);
                 Assert.True(Directory.Exists(BackupFolder));
+            }
+        }
+
+        [Fact]
+        public void StartWithoutCommonSettingsPathReportsTheErrorInsteadOfCrashing()
+        {
+            Harness.Start().Dispose();
+            var paths = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Torlalor\BServer\Paths", true);
+            paths.DeleteValue("PwrGen Common");
+            try
+            {
+                var messages = Harness.Answering(DialogResult.OK, () => Application.Run(new InPowerSupportFilesMigration.MakeZip()));
+
+                Assert.StartsWith("Value cannot be null.", messages.Single());
+            }
+            finally
+            {
+                paths.SetValue("PwrGen Common", Path.GetDirectoryName(Harness.BSettingsPath));
             }
         }
 
