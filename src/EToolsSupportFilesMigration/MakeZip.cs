@@ -132,7 +132,7 @@ namespace InPowerSupportFilesMigration
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show(exception.Message.ToString());
+                    MessageBox.Show(exception.Message);
                 }
             }
 
@@ -1222,7 +1222,7 @@ namespace InPowerSupportFilesMigration
             {
                 objFilestream = new FileStream(logFile, FileMode.Append);
             }
-            var objStreamWriter = new StreamWriter((Stream)objFilestream);
+            var objStreamWriter = new StreamWriter(objFilestream);
             objStreamWriter.WriteLine(strLog);
             objStreamWriter.Close();
         }
@@ -1296,7 +1296,7 @@ namespace InPowerSupportFilesMigration
                                 {
                                     if (textReader.Name.Equals(strNodeName))
                                     {
-                                        string strFirstWord = textReader.Value.ToString();
+                                        string strFirstWord = textReader.Value;
                                         textReader.Close();
                                         return strFirstWord;
 
@@ -1309,7 +1309,7 @@ namespace InPowerSupportFilesMigration
                                 {
                                     if ((textReader.Name.Equals("Path")) || (textReader.Name.Equals("AutoSaveCaptureFilePath")))
                                     {
-                                        string strSecondWord = textReader.Value.ToString();
+                                        string strSecondWord = textReader.Value;
                                         textReader.Close();
                                         return strSecondWord;
                                     }
@@ -1321,7 +1321,7 @@ namespace InPowerSupportFilesMigration
                                 {
                                     if (textReader.Name.Equals(strNodeName))
                                     {
-                                        string strFirstWord = textReader.Value.ToString();
+                                        string strFirstWord = textReader.Value;
                                         textReader.Close();
                                         return strFirstWord;
 
@@ -1340,7 +1340,7 @@ namespace InPowerSupportFilesMigration
             }
             catch (Exception exception)
             {
-                MessageBox.Show(exception.Message.ToString());
+                MessageBox.Show(exception.Message);
                 Application.Exit();
                 return null;
             }
