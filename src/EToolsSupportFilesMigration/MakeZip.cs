@@ -228,7 +228,6 @@ namespace InPowerSupportFilesMigration
                 FolderBrowserDialog folderBrowseDialog = new FolderBrowserDialog();
                 if (folderBrowseDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string strDirectoryName = Path.GetDirectoryName(folderBrowseDialog.SelectedPath);
                     strBakupInPowerPath = folderBrowseDialog.SelectedPath;
                     textBox_Browse.Text = folderBrowseDialog.SelectedPath;
                 }
@@ -532,13 +531,12 @@ namespace InPowerSupportFilesMigration
                         Status_Update("Log file successfully copied to " + strLogFileBackup);
                     }
 
-                    string strSourceDirectory = strBakupInPowerPath;
                     using (var zip = new Ionic.Zip.ZipFile())
                     {
                         zip.CompressionLevel = Ionic.Zlib.CompressionLevel.Default;
                         zip.SaveProgress += zipProgress;
                         zip.StatusMessageTextWriter = System.Console.Out;
-                        zip.AddDirectory(strSourceDirectory);
+                        zip.AddDirectory(strBakupInPowerPath);
                         zip.Save(strZipPath);
                     }
                     DeleteBackupFiles();
@@ -681,7 +679,6 @@ namespace InPowerSupportFilesMigration
                     var strFileName = Path.GetFileName(subfile);
                     if (strFileName == "BSETTINGS.xml")
                     {
-                        var strExistingFileName = Path.GetFileNameWithoutExtension(strBSettingXmlPath);
                         string strSaveToFileBackup = "BSETTINGS_Original.xml";
                         string strExistingFileBackup = "BSETTINGS_OriginalBackup.xml";
 
