@@ -766,8 +766,8 @@ namespace InPowerSupportFilesMigration
                                 node_pergrp_set.Attributes["BravoSetup_Initialized"].Value = strBMFGSetup;
                             }
 
-                            XmlAttribute strOldpaths = node_pergrp_set.Attributes["SystemOfMeasurement"];
-                            if (strOldpaths != null)
+                            XmlAttribute attrSystemOfMeasurement = node_pergrp_set.Attributes["SystemOfMeasurement"];
+                            if (attrSystemOfMeasurement != null)
                             {
                                 node_pergrp_set.Attributes["SystemOfMeasurement"].Value = strNewSystemOfMeasurement;
                             }
@@ -1057,18 +1057,18 @@ namespace InPowerSupportFilesMigration
         
         public bool ReplaceNodeValue(string strBSettingXmlPath, string strReplaceVal, string strNodeSearch)
         {
-            XmlDocument strXMLDocument = new XmlDocument();
-            strXMLDocument.XmlResolver = null;
+            XmlDocument xmlDocument = new XmlDocument();
+            xmlDocument.XmlResolver = null;
             XmlTextReader textReader = new XmlTextReader(strBSettingXmlPath);
             textReader.XmlResolver = null;
 
-            strXMLDocument.Load(textReader);
+            xmlDocument.Load(textReader);
 
-            foreach (XmlNode node in strXMLDocument.SelectNodes(strNodeSearch))
+            foreach (XmlNode node in xmlDocument.SelectNodes(strNodeSearch))
             {
                 node.Attributes["Path"].Value = strReplaceVal;
                 textReader.Close();
-                strXMLDocument.Save(strBSettingXmlPath);
+                xmlDocument.Save(strBSettingXmlPath);
                 return true;
             }
             textReader.Close();
@@ -1354,10 +1354,10 @@ namespace InPowerSupportFilesMigration
             {
                 var localMachine = Registry.LocalMachine;
                 const string strPath = "SOFTWARE\\Wow6432Node\\Torlalor\\BServer\\Config";
-                RegistryKey strRegKey = localMachine.OpenSubKey(strPath);
-                if (strRegKey != null)
+                RegistryKey regKey = localMachine.OpenSubKey(strPath);
+                if (regKey != null)
                 {
-                    object objRegValue = strRegKey.GetValue(strToolName);
+                    object objRegValue = regKey.GetValue(strToolName);
                     if (objRegValue != null)
                     {
                         return objRegValue.ToString();
@@ -1384,10 +1384,10 @@ namespace InPowerSupportFilesMigration
             {
                 var localMachine = Registry.LocalMachine;
                 const string strPath = "SOFTWARE\\Wow6432Node\\Torlalor\\BServer\\Paths";
-                RegistryKey strRegKey = localMachine.OpenSubKey(strPath);
-                if (strRegKey != null)
+                RegistryKey regKey = localMachine.OpenSubKey(strPath);
+                if (regKey != null)
                 {
-                    object objRegValue = strRegKey.GetValue(strRegEntry);
+                    object objRegValue = regKey.GetValue(strRegEntry);
                     if (objRegValue != null)
                     {
                         return objRegValue.ToString();
@@ -1505,8 +1505,8 @@ namespace InPowerSupportFilesMigration
 
         private static bool Findfile_At_UtilityLocation(string strFileName)
         {
-            FileInfo strTargetFileCheck = new FileInfo(strFileName);  
-            if (!strTargetFileCheck.Exists)
+            FileInfo targetFileInfo = new FileInfo(strFileName);  
+            if (!targetFileInfo.Exists)
             {
                 return false; 
             }
